@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum GiftType
+{
+    Normal,
+    Time,
+    Speed,
+    End_Level
+}
