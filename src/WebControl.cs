@@ -6,7 +6,7 @@ public class WebControl : MonoBehaviour
     public static WebControl instance;
     public string scores;
     private int secretKey = 1000000; //between 1000000-9999999,  your score is your current score multiplied by this
-    private string URL = "https://games.scoreboard.example/scoreboards/2/scores.json";
+    public string URL = "https://games.scoreboard.example/scoreboards/2/scores.json";
 
     public WebControl()
     {
