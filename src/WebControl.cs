@@ -8,10 +8,6 @@ public class WebControl : MonoBehaviour
     private int secretKey = 1000000; //between 1000000-9999999,  your score is your current score multiplied by this
     public string URL = "https://games.scoreboard.example/scoreboards/2/scores.json";
 
-    public WebControl()
-    {
-    }
-
     private void Awake ()
     {
         instance = this;
