@@ -39,9 +39,9 @@ public class WebControl : MonoBehaviour
     {
         long encryptedScore = (long)score * secretKey;
         string toEncrypt = encryptedScore.ToString ();
-        byte[] test = System.Text.Encoding.UTF8.GetBytes (toEncrypt);
+        byte[] bytes = System.Text.Encoding.UTF8.GetBytes (toEncrypt);
         System.Security.Cryptography.SHA256Managed sha = new System.Security.Cryptography.SHA256Managed ();
-        byte[] hash = sha.ComputeHash (test);
+        byte[] hash = sha.ComputeHash (bytes);
         string hashString = string.Empty;
         foreach (byte x in hash)
         {
